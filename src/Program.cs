@@ -200,6 +200,7 @@ namespace ADL5202_rev0
                         MessageBox.Show("Error 1 loading ADL5202.hex");
                         mainform.Close();
                         Application.Exit();
+                        return;
                     }
 
                     button_program_Click(null,null);
@@ -542,6 +543,7 @@ namespace ADL5202_rev0
             mainform.label2.Visible = false;
             mainform.vScrollBar2.Visible = false;
             mainform.textBox_gc2.Visible = false;
+            mainform.textBox_g2.Visible = false;
            mainform.panel2.Visible = false;
             mainform.button_inc_gain_B.Visible = false;
             mainform.button_dec_gain_B.Visible = false;
