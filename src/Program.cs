@@ -757,6 +757,13 @@ namespace ADL5202_rev0
         {
             usb_connected = true;
             mainform.textBox_USB_status.Text = "ADL5202 eval board connected";
+            if (e != null)
+            {
+                mydevice = myusbdevicelist[0] as CyFX2Device;
+                mydevice.Reset(1);
+                loaded = mydevice.LoadExternalRam("ADL5202.hex");
+                mydevice.Reset(0);
+            }
 
 
         }

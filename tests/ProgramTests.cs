@@ -97,6 +97,23 @@ namespace ADL5202_rev0.Tests
             Assert.Equal(new[] { "Reset 1", "LoadExternalRam ADL5202.hex: True", "Reset 0" }, lines.Take(3));
             Assert.Contains("XferData 0xDE value 0x8C00 index 172 to device", output);
             Assert.Equal(new[] { "DD", "DE", "D8" }, Transfers().Select(transfer => transfer.Substring(0, 2)));
+
+            // The board is unplugged and plugged back in while the window is open.
+            string[] statuses = new string[2];
+            output = Run(form =>
+            {
+                var boards = (CyUSB.USBDeviceList)typeof(Form1).Assembly.GetType("ADL5202_rev0.Program")
+                    .GetField("myusbdevicelist").GetValue(null);
+                boards.Unplug();
+                statuses[0] = form.textBox_USB_status.Text;
+                boards.PlugIn();
+                statuses[1] = form.textBox_USB_status.Text;
+                form.button_program.PerformClick();
+            });
+            Assert.Equal(new[] { "ADL5202 eval board not connected", "ADL5202 eval board connected" }, statuses);
+            lines = output.Substring(output.IndexOf("Board plugged in")).Split('\n').Select(line => line.Trim()).ToArray();
+            Assert.Equal(new[] { "Reset 1", "LoadExternalRam ADL5202.hex: True", "Reset 0" }, lines.Skip(1).Take(3));
+            Assert.Contains(" to device: ", lines.Last(line => line.StartsWith("XferData 0xDD")));
         }
 
         [Fact]

@@ -22,14 +22,28 @@ namespace CyUSB
     {
         private readonly List<CyFX2Device> devices = new List<CyFX2Device>();
 
-#pragma warning disable 67 // the simulated board is never plugged in or out
         public event EventHandler DeviceAttached;
         public event EventHandler DeviceRemoved;
-#pragma warning restore 67
 
         public USBDeviceList(byte deviceMask)
         {
             if ((deviceMask & CyConst.DEVICES_CYUSB) != 0) devices.Add(new CyFX2Device());
+        }
+
+        // Unplugs the simulated board, or plugs a new one in; only a test's own call does either.
+        public void Unplug()
+        {
+            foreach (CyFX2Device device in devices) device.ControlEndPt.Unplugged = true;
+            devices.Clear();
+            Console.WriteLine("Board unplugged");
+            if (DeviceRemoved != null) DeviceRemoved(this, EventArgs.Empty);
+        }
+
+        public void PlugIn()
+        {
+            devices.Add(new CyFX2Device());
+            Console.WriteLine("Board plugged in");
+            if (DeviceAttached != null) DeviceAttached(this, EventArgs.Empty);
         }
 
         public int Count
@@ -103,9 +117,15 @@ namespace CyUSB
         public byte ReqCode { get; set; }
         public ushort Value { get; set; }
         public ushort Index { get; set; }
+        internal bool Unplugged { get; set; }
 
         public bool XferData(ref byte[] buf, ref int len)
         {
+            if (Unplugged)
+            {
+                Console.WriteLine("XferData 0x{0:X2} failed: board unplugged", ReqCode);
+                return false;
+            }
             if (Direction == CyConst.DIR_TO_DEVICE)
             {
                 sent[ReqCode] = buf.Take(len).ToArray();
