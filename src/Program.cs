@@ -129,8 +129,8 @@ namespace ADL5202_rev0
 
 
 
-            mainform.checkBox_fast_attack_1.Click += new EventHandler(button_fa1_Click);
-            mainform.checkBox_fast_attack_2.Click += new EventHandler(button_fa2_Click);
+            mainform.checkBox_fast_attack_1.Click += new EventHandler(checkBox_fast_attack_1_Click);
+            mainform.checkBox_fast_attack_2.Click += new EventHandler(checkBox_fast_attack_2_Click);
 
 
             mainform.radioButton1.Checked = true;
@@ -144,8 +144,8 @@ namespace ADL5202_rev0
 
 
             my_textbox_read_usb_collection = new textbox_read_usb_collection(mainform);
-            mainform.textBox_gc1.KeyDown += new KeyEventHandler(textBox1_KeyDown);
-            mainform.textBox_gc2.KeyDown += new KeyEventHandler(textBox2_KeyDown);
+            mainform.textBox_gc1.KeyDown += new KeyEventHandler(textBox_gc1_KeyDown);
+            mainform.textBox_gc2.KeyDown += new KeyEventHandler(textBox_gc2_KeyDown);
 
             for (int i=0; i<5; i++)
             {
@@ -253,7 +253,7 @@ namespace ADL5202_rev0
 
 
 
-        private static void button_fa2_Click(object sender, EventArgs e)
+        private static void checkBox_fast_attack_2_Click(object sender, EventArgs e)
         {
             button_program_Click(null,null);
             if (mainform.checkBox_fast_attack_2.Checked) buf[0] = 1;
@@ -268,7 +268,7 @@ namespace ADL5202_rev0
             mydevice.ControlEndPt.ReqCode = 0xD6;
             xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
         }
-        private static void button_fa1_Click(object sender, EventArgs e)
+        private static void checkBox_fast_attack_1_Click(object sender, EventArgs e)
         {
             button_program_Click(null, null);
             if (mainform.checkBox_fast_attack_1.Checked) buf[0] = 1;
@@ -550,7 +550,7 @@ namespace ADL5202_rev0
 
         }
 
-        static private void textBox2_KeyDown(object sender, KeyEventArgs e)
+        static private void textBox_gc2_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13)
             {
@@ -562,7 +562,7 @@ namespace ADL5202_rev0
             }
         }
 
-        static private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        static private void textBox_gc1_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyValue == 13)
             {
