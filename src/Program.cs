@@ -211,7 +211,7 @@ namespace ADL5202_rev0
                     mydevice.ControlEndPt.ReqType = CyConst.REQ_VENDOR;
                     mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
                     mydevice.ControlEndPt.ReqCode = 0xDE;
-                    mydevice.ControlEndPt.Value = (UInt16)0x8C00;
+                    mydevice.ControlEndPt.Value = 0x8C00;
                     mydevice.ControlEndPt.Index = 172;
                     xferdatasuccess = mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
@@ -317,7 +317,7 @@ namespace ADL5202_rev0
 
 
             if (mainform.radioButton_5201.Checked) buf[1] = 0;
-            if (mainform.radioButton_5202.Checked) buf[1] = (byte)1;
+            if (mainform.radioButton_5202.Checked) buf[1] = 1;
             
             
             buf_len = 2;
@@ -354,7 +354,7 @@ namespace ADL5202_rev0
                 }
                 mainform.groupBox_latch_mode.Visible = false;
                 mainform.groupBox_ud_mode.Visible = false;
-                buf[0] = (byte)0x40;
+                buf[0] = 0x40;
             }
             if (mainform.radioButton_ud.Checked)
             {
@@ -373,7 +373,7 @@ namespace ADL5202_rev0
                 }
                 mainform.groupBox_ud_mode.Visible = true;
 
-                buf[0] = (byte)0x20;
+                buf[0] = 0x20;
             }
             if (mainform.radioButton_pm_power.Checked)
             {
@@ -386,7 +386,7 @@ namespace ADL5202_rev0
             
             buf_len = 2;
             if (mainform.radioButton_5201.Checked) buf[1] = 0;
-            if (mainform.radioButton_5202.Checked) buf[1] = (byte)1;
+            if (mainform.radioButton_5202.Checked) buf[1] = 1;
 
             mydevice.ControlEndPt.Target = CyConst.TGT_DEVICE;
             mydevice.ControlEndPt.ReqType = CyConst.REQ_VENDOR;
@@ -421,7 +421,7 @@ namespace ADL5202_rev0
 
 
             if (mainform.radioButton_5201.Checked) buf[1] = 0;
-            if (mainform.radioButton_5202.Checked) buf[1] = (byte)1;
+            if (mainform.radioButton_5202.Checked) buf[1] = 1;
 
 
 
@@ -645,14 +645,14 @@ namespace ADL5202_rev0
                 if (mainform.radioButton_5201.Checked)
                 {
                     buf[0] = (byte)(gain1 + 0x40 * fa1);
-                    buf[1] = (byte)0;
-                    buf[14] = (byte)0;
+                    buf[1] = 0;
+                    buf[14] = 0;
                 }
                 if (mainform.radioButton_5202.Checked)
                 {
                     buf[0] = (byte)(gain1 + 0x40 * fa1);
                     buf[1] = (byte)(gain2 + 0x40 * fa2);
-                    buf[14] = (byte)1;
+                    buf[14] = 1;
                 }
                 buf_len = 25;
 
@@ -676,19 +676,19 @@ namespace ADL5202_rev0
 
             
           
-            buf[0] = (byte)0xc0;
-            buf[1] = (byte)0x56;
-            buf[2] = (byte)0x4;
-            buf[3] = (byte)0x50;
-            buf[4] = (byte)0x70;
-            buf[5] = (byte)0x00;
-            buf[6] = (byte)0x00;
-            buf[7] = (byte)0x00;
-            buf[8] = (byte)0x00;
-            buf[9] = (byte)0x41;
-            buf[10] = (byte)0x44;
-            buf[11] = (byte)0x49;
-            buf[12] = (byte)0x5f;
+            buf[0] = 0xc0;
+            buf[1] = 0x56;
+            buf[2] = 0x4;
+            buf[3] = 0x50;
+            buf[4] = 0x70;
+            buf[5] = 0x00;
+            buf[6] = 0x00;
+            buf[7] = 0x00;
+            buf[8] = 0x00;
+            buf[9] = 0x41;
+            buf[10] = 0x44;
+            buf[11] = 0x49;
+            buf[12] = 0x5f;
 
             int i;
             
@@ -698,7 +698,7 @@ namespace ADL5202_rev0
             }
             for (i = device_generic.Length + 13; i < 25; i++)
             {
-                buf[i] = (byte)0x5f;
+                buf[i] = 0x5f;
             }
             buf_len = 25;
 
@@ -708,7 +708,7 @@ namespace ADL5202_rev0
             mydevice.ControlEndPt.ReqType = CyConst.REQ_VENDOR;
             mydevice.ControlEndPt.Direction = CyConst.DIR_TO_DEVICE;
             mydevice.ControlEndPt.Value = 0;
-            mydevice.ControlEndPt.Index = (UInt16)0xFE;
+            mydevice.ControlEndPt.Index = 0xFE;
             mydevice.ControlEndPt.ReqCode = 0xDC;
             mydevice.ControlEndPt.XferData(ref buf, ref buf_len);
 
