@@ -552,7 +552,7 @@ namespace ADL5202_rev0
 
         static private void textBox_gc2_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 float value;
                 if (float.TryParse(mainform.textBox_gc2.Text, out value) && value >= 0 && value <= 63)
@@ -564,7 +564,7 @@ namespace ADL5202_rev0
 
         static private void textBox_gc1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 float value;
                 if (float.TryParse(mainform.textBox_gc1.Text, out value) && value >= 0 && value <= 63)
